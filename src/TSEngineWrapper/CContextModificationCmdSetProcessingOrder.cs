@@ -1,0 +1,42 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+
+using tslib;
+using tsbred;
+using tsapp;
+
+namespace TSEngineWrapper
+{
+  using SecurityList = List<SecurityID>;
+  /// <summary>
+  /// Summary description for CContextModificationCmdSetProcessingOrder.
+  /// </summary>
+  internal partial class CContextModificationCmdSetProcessingOrder:CContextModificationCmd
+  {
+    private UInt32 m_StrategyGroupID;
+    /// <summary>
+    /// The order of additions matters: list position sets the processing order. Duplicates are not
+    /// rejected.
+    /// </summary>
+    private SecurityList m_OrderedSecurityIDList;
+
+    public void AddSecurity(SecurityID theSecurityID)
+    {
+      // Assumes the list is already initialized. Nothing here creates it.
+      m_OrderedSecurityIDList.Add(theSecurityID);
+    }
+
+    [HandleProcessCorruptedStateExceptions]
+    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool isDispose)
+    {
+      // The base dispose runs inside finally, so an asynchronous abort cannot skip it.
+      if (isDispose) {
+        try { }
+        finally { base.Dispose(true); }
+      }
+      else { base.Dispose(false); }
+    }
+  }
+}
