@@ -22,6 +22,14 @@ namespace TSEngineWrapper
     /// </summary>
     private SecurityList m_OrderedSecurityIDList;
 
+    /// <summary>
+    /// Hands the strategy group id and the securities, in the order added, to the backtester.
+    /// </summary>
+    internal override unsafe void Execute(CBacktester* theBacktester)
+    {
+      theBacktester->SetProcessingOrder(m_StrategyGroupID, m_OrderedSecurityIDList);
+    }
+
     public void AddSecurity(SecurityID theSecurityID)
     {
       // Assumes the list is already initialized. Nothing here creates it.

@@ -272,6 +272,22 @@ namespace TSEngineWrapper
       GC.SuppressFinalize(this);
     }
 
+    /// <summary>
+    /// Frees the engine session once, under m_Locker. After that Stop and a second Dispose do
+    /// nothing.
+    /// </summary>
+    private unsafe void DestroyImpl()
+    {
+      lock (m_Locker)
+      {
+        if (m_pImpl != null)
+        {
+          TSEngineSessionImpl.Destroy(m_pImpl);
+          m_pImpl = null;
+        }
+      }
+    }
+
     private unsafe IEventConverter* m_pEventConverter = null;
     private unsafe TSEngineSessionImpl* m_pImpl = null;
     private DataProviderProftolioProxy m_DataProviderProxy = null;

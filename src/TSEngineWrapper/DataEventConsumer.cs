@@ -1,0 +1,4 @@
+namespace TSEngineWrapper
+{
+  public delegate void DataEventConsumer(CDataEvent theEvent);
+}

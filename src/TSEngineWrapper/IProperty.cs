@@ -1,0 +1,5 @@
+namespace TSEngineWrapper {
+  public interface IProperty {
+    void accept(IPropertyVisitor theVisitor);
+  }
+}

@@ -1,0 +1,6 @@
+namespace TSEngineWrapper {
+  public class PropertyPyramiding:IProperty {
+    public virtual void accept(IPropertyVisitor theVisitor) {
+      theVisitor.visit(this); }
+  }
+}

@@ -1,0 +1,6 @@
+namespace TSEngineWrapper
+{
+  public struct RuntimeEventData
+  {
+  }
+}
