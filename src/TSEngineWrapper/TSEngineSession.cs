@@ -233,8 +233,8 @@ namespace TSEngineWrapper
       raise_OnDataEvent(theEvent); }
 
     /// <summary>
-    /// The native pointers start null. Stop and Dispose must therefore work before any impl has
-    /// been created.
+    /// The native pointers start null; the constructor ends by creating the engine session for the
+    /// client id. Stop and Dispose must still work after it has been freed.
     /// </summary>
     public unsafe TSEngineSession(int theClientID)
     {
@@ -243,6 +243,7 @@ namespace TSEngineWrapper
 
       m_DataProviderProxy = new DataProviderProftolioProxy();
       m_Locker = new object();
+      m_pImpl = TSEngineSessionImpl.Create(theClientID);
     }
 
     /// <summary>
