@@ -12,6 +12,9 @@ namespace TSEngineWrapper {
     /// </summary>
     private unsafe COPMBackTestingSettings* m_pSettings;
 
+    public unsafe BacktestingSettingVisitor(COPMBackTestingSettings* theSettings) {
+      m_pSettings = theSettings; }
+
     public unsafe override void visit(PropertyPriceInsideBar theProperty) {
       m_pSettings->set_PriceInsideBarOptimization(theProperty.Value); }
 

@@ -16,9 +16,9 @@ namespace TSEngineWrapper
   internal class CContextModificationCmdAddCloseOrders:CContextModificationCmd
   {
     /// <summary>
-    /// Nothing here initializes this field. AddSecurityID and Execute both assume it is not null.
+    /// Created with the command, so AddSecurityID and Execute can rely on it.
     /// </summary>
-    private IList<uint> m_ExitingSecurityIDList;
+    private IList<uint> m_ExitingSecurityIDList = new List<uint>();
 
     /// <summary>
     /// Adds one close order per ID, in insertion order. Duplicate IDs each produce their own call.

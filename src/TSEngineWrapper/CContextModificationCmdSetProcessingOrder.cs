@@ -22,6 +22,12 @@ namespace TSEngineWrapper
     /// </summary>
     private SecurityList m_OrderedSecurityIDList;
 
+    public CContextModificationCmdSetProcessingOrder(UInt32 theStrategyGroupID)
+    {
+      m_StrategyGroupID = theStrategyGroupID;
+      m_OrderedSecurityIDList = new SecurityList();
+    }
+
     /// <summary>
     /// Hands the strategy group id and the securities, in the order added, to the backtester.
     /// </summary>
@@ -32,7 +38,7 @@ namespace TSEngineWrapper
 
     public void AddSecurity(SecurityID theSecurityID)
     {
-      // Assumes the list is already initialized. Nothing here creates it.
+      // The constructor creates the list.
       m_OrderedSecurityIDList.Add(theSecurityID);
     }
 

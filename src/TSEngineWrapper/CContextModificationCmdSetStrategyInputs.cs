@@ -24,6 +24,12 @@ namespace TSEngineWrapper {
     /// </summary>
     private StrategyInputMap m_StrategyInputOverrides;
 
+    public CContextModificationCmdSetStrategyInputs(uint theStrategyGroupID)
+    {
+      m_StrategyGroupID = theStrategyGroupID;
+      m_StrategyInputOverrides = new StrategyInputMap();
+    }
+
     internal override unsafe void Execute(CBacktester* theBacktester)
     {
       // An empty map counts as an error, just like a null one. A run with no inputs is never sent
