@@ -241,7 +241,7 @@ namespace TSEngineWrapper
       this.m_pEventConverter = null;
       this.m_ClientID = theClientID;
 
-      m_DataProviderProxy = new DataProviderProftolioProxy();
+      m_DataProviderProxy = new DataProviderPortfolioProxy();
       m_Locker = new object();
       m_pImpl = TSEngineSessionImpl.Create(theClientID);
     }
@@ -291,7 +291,7 @@ namespace TSEngineWrapper
 
     private unsafe IEventConverter* m_pEventConverter = null;
     private unsafe TSEngineSessionImpl* m_pImpl = null;
-    private DataProviderProftolioProxy m_DataProviderProxy = null;
+    private DataProviderPortfolioProxy m_DataProviderProxy = null;
 
     private Int32 m_ClientID;
     private object m_Locker = null;

@@ -1,0 +1,6 @@
+namespace TSEngineWrapper
+{
+  internal class DataProviderPortfolioProxy
+  {
+  }
+}

@@ -1,6 +1,0 @@
-namespace TSEngineWrapper
-{
-  internal class DataProviderProftolioProxy
-  {
-  }
-}
