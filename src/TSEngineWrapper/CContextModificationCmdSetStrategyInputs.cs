@@ -36,10 +36,10 @@ namespace TSEngineWrapper {
       // to the backtester.
       if (m_StrategyInputOverrides != null && m_StrategyInputOverrides.Count > 0)
       {
-        foreach (String theStateName in m_StrategyInputOverrides.Keys)
+        foreach (String theStrategyName in m_StrategyInputOverrides.Keys)
         {
-          List<CStrategyInput> theInputValueList = m_StrategyInputOverrides[theStateName];
-          theBacktester->SetStrategyInputs(m_StrategyGroupID, theStateName, theInputValueList);
+          List<CStrategyInput> theInputValueList = m_StrategyInputOverrides[theStrategyName];
+          theBacktester->SetStrategyInputs(m_StrategyGroupID, theStrategyName, theInputValueList);
         }
       }
       else {

@@ -29,10 +29,10 @@ namespace TSEngineWrapper
     /// </summary>
     public virtual unsafe void Stop()
     {
-      TSEngineSessionImpl* p_pImpl = m_pImpl;
-      if (p_pImpl != null)
+      TSEngineSessionImpl* pImpl = m_pImpl;
+      if (pImpl != null)
       {
-        p_pImpl->StopData();
+        pImpl->StopData();
       }
     }
 
@@ -63,14 +63,14 @@ namespace TSEngineWrapper
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    protected virtual bool raise_OnPreNewOrder(ref CTradeOrderEvent value0)
+    protected virtual bool raise_OnPreNewOrder(ref CTradeOrderEvent theEventData)
     {
       // Copies the delegate to a local first, so an unsubscribe on another thread between the
       // check and the call cannot cause a null invocation.
       var eventDelegate = this.OnPreNewOrderEvent;
       // With a multicast delegate, only the last handler's return value is returned. With no
       // subscribers the result is false.
-      if (eventDelegate != null) { return eventDelegate(ref value0); } else { return false; }
+      if (eventDelegate != null) { return eventDelegate(ref theEventData); } else { return false; }
     }
 
     public virtual event SignalConsumer OnNewOrder
@@ -88,10 +88,10 @@ namespace TSEngineWrapper
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    protected virtual bool raise_OnNewOrder(ref CTradeOrderEvent value0)
+    protected virtual bool raise_OnNewOrder(ref CTradeOrderEvent theEventData)
     {
       var eventDelegate = OnNewOrderEvent;
-      if (eventDelegate != null) { return eventDelegate(ref value0); } else { return false; }
+      if (eventDelegate != null) { return eventDelegate(ref theEventData); } else { return false; }
     }
 
     public virtual event SignalConsumer OnPreFillOrder
@@ -109,10 +109,10 @@ namespace TSEngineWrapper
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    protected virtual bool raise_OnPreFillOrder(ref CTradeOrderEvent value0)
+    protected virtual bool raise_OnPreFillOrder(ref CTradeOrderEvent theEventData)
     {
       var eventDelegate = OnPreFillOrderEvent;
-      if (eventDelegate != null) { return eventDelegate(ref value0); } else { return false; }
+      if (eventDelegate != null) { return eventDelegate(ref theEventData); } else { return false; }
     }
 
     public virtual event SignalConsumer OnOrderFilled
@@ -130,10 +130,10 @@ namespace TSEngineWrapper
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    protected virtual bool raise_OnOrderFilled(ref CTradeOrderEvent value0)
+    protected virtual bool raise_OnOrderFilled(ref CTradeOrderEvent theEventData)
     {
       var eventDelegate = OnOrderFilledEvent;
-      if (eventDelegate != null) { return eventDelegate(ref value0); } else { return false; }
+      if (eventDelegate != null) { return eventDelegate(ref theEventData); } else { return false; }
     }
 
     public virtual event RuntimeEventConsumer OnBarStart
@@ -151,10 +151,10 @@ namespace TSEngineWrapper
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    protected virtual bool raise_OnBarStart(ref RuntimeEventData value0)
+    protected virtual bool raise_OnBarStart(ref RuntimeEventData theRuntimeEventData)
     {
       var eventDelegate = OnBarStartEvent;
-      if (eventDelegate != null) { return eventDelegate(ref value0); } else { return false; }
+      if (eventDelegate != null) { return eventDelegate(ref theRuntimeEventData); } else { return false; }
     }
 
 
@@ -173,10 +173,10 @@ namespace TSEngineWrapper
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    protected virtual bool raise_OnBarEnd(ref RuntimeEventData value0)
+    protected virtual bool raise_OnBarEnd(ref RuntimeEventData theRuntimeEventData)
     {
       var eventDelegate = OnBarEndEvent;
-      if (eventDelegate != null) { return eventDelegate(ref value0); } else { return false; }
+      if (eventDelegate != null) { return eventDelegate(ref theRuntimeEventData); } else { return false; }
     }
 
     public virtual event DataEventConsumer OnDataEvent {
@@ -196,10 +196,10 @@ namespace TSEngineWrapper
     /// Unlike the order and bar events, data events return nothing, so subscribers cannot signal a
     /// result back.
     /// </summary>
-    protected virtual void raise_OnDataEvent(CDataEvent value0)
+    protected virtual void raise_OnDataEvent(CDataEvent theEvent)
     {
       var eventDelegate = OnDataFoundEvent;
-      if (eventDelegate != null) { eventDelegate(value0); }
+      if (eventDelegate != null) { eventDelegate(theEvent); }
     }
 
     /// <summary>

@@ -13,11 +13,11 @@ namespace tslib
     /// </summary>
     public static unsafe void CopyConstruct(BarHistoriesComponentPtr* theTarget, BarHistoriesComponentPtr* theSource)
     {
-      int num;
-      *(int*)theTarget = num = *(int*)theSource;
-      if (num != 0)
+      int handle;
+      *(int*)theTarget = handle = *(int*)theSource;
+      if (handle != 0)
       {
-        AddRefBarHistoriesComponent((uint)num);
+        AddRefBarHistoriesComponent((uint)handle);
       }
     }
 
@@ -27,10 +27,10 @@ namespace tslib
     /// </summary>
     public static unsafe void Destruct(BarHistoriesComponentPtr* theTarget)
     {
-      uint pointer = (uint)(*(int*)theTarget);
-      if (pointer != 0)
+      uint handle = (uint)(*(int*)theTarget);
+      if (handle != 0)
       {
-        DestroyBarHistoriesComponent(pointer);
+        DestroyBarHistoriesComponent(handle);
       }
     }
   }
